@@ -4,5 +4,8 @@ using System.Windows.Controls;
 
 namespace Launcher {
     public partial class MainWindow:Window {
+        public MainWindow() {
+            InitializeComponent();
+        }
     }
 }
