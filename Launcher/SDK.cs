@@ -23,10 +23,10 @@ namespace Launcher {
 
         // 启动参数
         public string GetLaunchArgs() {
-            var v = System.Environment.GetCommandLineArgs();
+            var args = System.Environment.GetCommandLineArgs();
             // Element 0 is this launcher's own path, so it is skipped; with no other arguments the
             // count is 0 and the result is empty.
-            return string.Join(" ", v, 1, v.Length - 1);
+            return string.Join(" ", args, 1, args.Length - 1);
         }
 
         public string GetVersionURL() {
